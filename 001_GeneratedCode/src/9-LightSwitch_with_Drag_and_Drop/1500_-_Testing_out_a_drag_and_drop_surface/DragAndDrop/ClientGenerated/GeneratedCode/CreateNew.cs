@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.ServiceModel.DomainServices.Client;
 using Microsoft.LightSwitch;
 using Microsoft.LightSwitch.Framework.Client;
 using Microsoft.LightSwitch.Presentation;
 using Microsoft.LightSwitch.Presentation.Extensions;
-using Microsoft.LightSwitch.Presentation.Framework.Client;
-using LightSwitchModel = DragAndDrop;
 using LightSwitchApplicationLogic = LightSwitchApplication;
-using Microsoft.LightSwitch.Threading;
 using IO = System.IO;
 using System.Windows;
 using System.Windows.Controls;
