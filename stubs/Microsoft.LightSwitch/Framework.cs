@@ -37,8 +37,6 @@ namespace Microsoft.LightSwitch.Framework.Client
         where TApplication : ClientApplication<TApplication, TDetails>
         where TDetails : ClientApplicationDetails<TApplication, TDetails>, new()
     {
-        private readonly List<IScreenObject> openScreens = new List<IScreenObject>();
-
         protected ClientApplication(IApplicationDefinition applicationDefinition)
         {
             Definition = applicationDefinition;
@@ -52,16 +50,14 @@ namespace Microsoft.LightSwitch.Framework.Client
 
         internal IApplicationDefinition Definition { get; }
 
-        internal List<IScreenObject> Screens
-        {
-            get { return openScreens; }
-        }
+        // The open screens.
+        internal List<IScreenObject> Screens { get; } = new List<IScreenObject>();
 
         internal abstract object CreateDataWorkspace();
 
         IReadOnlyList<IScreenObject> IClientApplication.OpenScreens
         {
-            get { return openScreens; }
+            get { return Screens; }
         }
 
         void IClientApplication.Start()
@@ -76,7 +72,7 @@ namespace Microsoft.LightSwitch.Framework.Client
 
         bool IClientApplication.CloseScreen(IScreenObject screen)
         {
-            return screen.Close() && openScreens.Remove(screen);
+            return screen.Close() && Screens.Remove(screen);
         }
     }
 
