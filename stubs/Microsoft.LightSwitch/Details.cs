@@ -10,6 +10,7 @@ using Microsoft.LightSwitch.Details.Framework;
 using Microsoft.LightSwitch.Details.Framework.Base;
 using Microsoft.LightSwitch.Details.Framework.Client;
 using Microsoft.LightSwitch.Framework.Client;
+using Microsoft.LightSwitch.Threading;
 
 namespace Microsoft.LightSwitch.Details.Client
 {
@@ -296,10 +297,17 @@ namespace Microsoft.LightSwitch.Details.Framework.Client
         where TDetails : ScreenDetails<TScreen, TDetails>, new()
     {
         private static Entry entry;
+        private readonly LogicDispatcher dispatcher = new LogicDispatcher();
 
         internal TScreen Screen { get; private set; }
 
         public object DataWorkspace { get; internal set; }
+
+        // The screen's logic thread.
+        public IDispatcher Dispatcher
+        {
+            get { return dispatcher; }
+        }
 
         public static void Initialize(TScreen screen)
         {
@@ -313,23 +321,33 @@ namespace Microsoft.LightSwitch.Details.Framework.Client
             return property.Use(screen.Details, (ref ScreenLocalProperty<TScreen, TDetails, T>.Data data) => data.Value);
         }
 
+        // Screen data is changed on the screen's logic thread only.
         public static void SetValue<T>(TScreen screen, ScreenLocalProperty<TScreen, TDetails, T>.Entry property, T value)
         {
+            if (!screen.Details.dispatcher.CheckAccess())
+                throw new InvalidOperationException("The screen " + screen.Name + " is changed on its logic thread only: hand the change to its Details.Dispatcher.");
             property.Use(screen.Details, (ref ScreenLocalProperty<TScreen, TDetails, T>.Data data) => data.Value = value);
             property.ValueChanged(screen);
         }
 
         internal void Open()
         {
-            entry.InitializeDataWorkspace(Screen, new List<IDataService>());
-            entry.Created(Screen);
-            entry.Activated(Screen);
+            dispatcher.Invoke(() =>
+            {
+                entry.InitializeDataWorkspace(Screen, new List<IDataService>());
+                entry.Created(Screen);
+                entry.Activated(Screen);
+            });
         }
 
-        // Runs the screen's Closing code; false when it cancels.
+        // Runs the screen's Closing code, and stops its logic thread unless that code cancels; false when it cancels.
         internal bool Close()
         {
-            return !entry.Closing(Screen);
+            bool cancel = false;
+            dispatcher.Invoke(() => cancel = entry.Closing(Screen));
+            if (!cancel)
+                dispatcher.Stop();
+            return !cancel;
         }
 
         internal IEnumerable<(string Name, object Value)> PropertyValues()

@@ -1,5 +1,7 @@
+using System;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using LightSwitchApplication;
 using Microsoft.LightSwitch.Client;
 using Microsoft.LightSwitch.Hosting;
@@ -43,6 +45,22 @@ namespace DragAndDrop.Tests
             Application.Current.ShowCreateNew();
 
             Assert.Equal(2, host.OpenScreens.OfType<CreateNew>().Distinct().Count());
+        }
+
+        [Fact]
+        public void ABallDroppedOnTheUiThreadShowsBallDropped()
+        {
+            CreateNew screen = (CreateNew)host.OpenScreen("CreateNew");
+
+            // The arena raises BallDropped on the UI thread: here, the test's own.
+            typeof(CreateNew).GetMethod("arena_BallDropped", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, new object[] { null, EventArgs.Empty });
+            using (ManualResetEventSlim handled = new ManualResetEventSlim())
+            {
+                screen.Details.Dispatcher.BeginInvoke(handled.Set);
+                Assert.True(handled.Wait(TimeSpan.FromSeconds(10)));
+            }
+
+            Assert.Equal("Ball Dropped", screen.BasicMessage);
         }
 
         [Fact]

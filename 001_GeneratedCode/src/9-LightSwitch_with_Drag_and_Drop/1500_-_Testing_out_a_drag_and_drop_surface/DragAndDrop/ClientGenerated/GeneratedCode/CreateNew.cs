@@ -40,7 +40,10 @@ namespace LightSwitchApplication
 
         void arena_BallDropped(object sender, EventArgs e)
         {
-            this.BasicMessage = "Ball Dropped";
+            this.Details.Dispatcher.BeginInvoke(() =>
+            {
+                this.BasicMessage = "Ball Dropped";
+            });
         }
 
         [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
