@@ -23,19 +23,19 @@ namespace LightSwitchApplication
         {
             _arenaProxy = this.FindControl("DragArena");
             _arenaProxy.ControlAvailable += OnDragArenaControlAvailable;
-            _arenaProxy.ControlUnavailable += OnDragArenaControlUnvailable;
+            _arenaProxy.ControlUnavailable += OnDragArenaControlUnavailable;
         }
 
         void OnDragArenaControlAvailable(object sender, ControlAvailableEventArgs e)
         {
-            CustomControls.DragaArena dragabale = e.Control as CustomControls.DragaArena;
-            dragabale.BallDropped += new EventHandler(arena_BallDropped);
+            CustomControls.DragaArena arena = e.Control as CustomControls.DragaArena;
+            arena.BallDropped += arena_BallDropped;
         }
 
-        void OnDragArenaControlUnvailable(object sender, ControlUnavailableEventArgs e)
+        void OnDragArenaControlUnavailable(object sender, ControlUnavailableEventArgs e)
         {
-            CustomControls.DragaArena dragabale = e.Control as CustomControls.DragaArena;
-            dragabale.BallDropped -= arena_BallDropped;
+            CustomControls.DragaArena arena = e.Control as CustomControls.DragaArena;
+            arena.BallDropped -= arena_BallDropped;
         }
 
         void arena_BallDropped(object sender, EventArgs e)
@@ -50,7 +50,7 @@ namespace LightSwitchApplication
         private void CreateNew_Closing(ref bool cancel)
         {
             _arenaProxy.ControlAvailable -= OnDragArenaControlAvailable;
-            _arenaProxy.ControlUnavailable -= OnDragArenaControlUnvailable;
+            _arenaProxy.ControlUnavailable -= OnDragArenaControlUnavailable;
         }
 
         #region Constructors
