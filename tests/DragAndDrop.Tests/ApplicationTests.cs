@@ -11,8 +11,8 @@ using Xunit;
 
 namespace DragAndDrop.Tests
 {
-    // The jobs that run here, through the host's start, the application's exports and its ApplicationDefinition.lsml.
-    public class JobTests
+    // What a user does with the application, run through the host's start, the application's exports and its ApplicationDefinition.lsml.
+    public class ApplicationTests
     {
         private readonly ClientHost host = ClientHost.Start("DragAndDrop.ClientGenerated");
 
