@@ -99,7 +99,7 @@ namespace Microsoft.LightSwitch.Details.Framework.Base
         public static void Initialize(TApplication application)
         {
             TDetails details = new TDetails();
-            ((ApplicationDetails<TApplication, TDetails>)details).Application = application;
+            details.Application = application;
             application.Details = details;
         }
 
@@ -312,7 +312,7 @@ namespace Microsoft.LightSwitch.Details.Framework.Client
         public static void Initialize(TScreen screen)
         {
             TDetails details = new TDetails();
-            ((ScreenDetails<TScreen, TDetails>)details).Screen = screen;
+            details.Screen = screen;
             screen.Details = details;
         }
 
